@@ -1,0 +1,19 @@
+using System.Windows.Controls;
+using Ixdalin.Dralevo.ProjectAssistantImporter.Ui.ViewModel;
+using Ixdalin.Dralevo.Wpf.Controls;
+
+namespace Ixdalin.Dralevo.ProjectAssistantImporter.Ui
+{
+    /// <summary>
+    /// Interaction logic for ProgressAndStatus.xaml
+    /// </summary>
+    public partial class ProgressAndStatus : UserControl
+    {
+        public ProgressAndStatus()
+        {
+            // Until InitializeComponent runs, LoadingProgressBar is null, so no code may touch it
+            // earlier.
+            this.InitializeComponent();
+        }
+    }
+}
