@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using Ixdalin.Dralevo.ProjectAssistantImporter.Ui.ViewModel;
 using Ixdalin.Dralevo.Wpf.Controls;
 
 namespace Ixdalin.Dralevo.ProjectAssistantImporter.Ui

@@ -1,6 +1,5 @@
 using System.Windows.Controls;
 using Ixdalin.Dralevo.Wpf.Controls;
-using Ixdalin.Dralevo.Wpf.Converters;
 
 namespace Ixdalin.Dralevo.ProjectAssistantImporter.Ui
 {

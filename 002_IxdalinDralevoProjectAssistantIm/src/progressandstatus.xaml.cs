@@ -1,5 +1,4 @@
 using System.Windows.Controls;
-using Ixdalin.Dralevo.ProjectAssistantImporter.Ui.ViewModel;
 using Ixdalin.Dralevo.Wpf.Controls;
 
 namespace Ixdalin.Dralevo.ProjectAssistantImporter.Ui
