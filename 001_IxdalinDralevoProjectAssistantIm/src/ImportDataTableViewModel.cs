@@ -85,7 +85,7 @@ public sealed partial class ImportDataTableViewModel
         this.importItemDataRowViewModels = itemsToImport.AsReadOnly();
 
         // The default view is tied to this particular list instance, so each load gets a fresh
-        // view with its own filter, sort and no grouping; GroupServer is not reapplied here.
+        // view with its own filter and sort; GroupServer is reapplied once the view is set.
         var view = CollectionViewSource.GetDefaultView(this.importItemDataRowViewModels);
         view.Filter = this.ViewFilter;
 
@@ -99,6 +99,7 @@ public sealed partial class ImportDataTableViewModel
         view.CollectionChanged += (o, e) => this.OnImportItemChanged();
 
         this.CamerasToImportView = view;
+        this.OnGroupServerChanged(this.GroupServer);
     }
 
     [RelayCommand]
