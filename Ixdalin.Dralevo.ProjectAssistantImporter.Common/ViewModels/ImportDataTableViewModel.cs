@@ -2,6 +2,7 @@ namespace Ixdalin.Dralevo.ProjectAssistantImporter.Common.ViewModels;
 
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Linq;
 using System.Net.NetworkInformation;
@@ -20,8 +21,7 @@ public sealed partial class ImportDataTableViewModel
 
     private readonly IImportDataModelService importDataModelService;
 
-    private System.Collections.ObjectModel.ReadOnlyCollection<ImportDataTableRowViewModel>
-        importItemDataRowViewModels;
+    private ReadOnlyCollection<ImportDataTableRowViewModel> importItemDataRowViewModels;
 
     [ObservableProperty] private ICollectionView camerasToImportView;
 
@@ -37,7 +37,7 @@ public sealed partial class ImportDataTableViewModel
 
     [ObservableProperty] private RecorderServerData setToRecorder;
 
-    [ObservableProperty] private System.Collections.ObjectModel.ReadOnlyCollection<RecorderServerData> recordingServer;
+    [ObservableProperty] private ReadOnlyCollection<RecorderServerData> recordingServer;
 
     [ObservableProperty] private Dictionary<DataItemState, int> stateTypeCounts = new();
 
@@ -51,11 +51,11 @@ public sealed partial class ImportDataTableViewModel
 
         // Counts are taken before items are loaded and rebuilt in OnItemsLoaded; every enum value
         // gets an entry, even with a count of zero.
-        foreach (var eType in Enum.GetValues(typeof(DataItemState)))
+        foreach (DataItemState state in Enum.GetValues(typeof(DataItemState)))
         {
-            this.StateTypeCounts.Add((DataItemState) eType,
-                this.CamerasToImport.Where(x => x.Value.State == (DataItemState) eType).Count());
-            this.FilterShowState.Add((DataItemState) eType, true);
+            this.StateTypeCounts.Add(state,
+                this.CamerasToImport.Where(x => x.Value.State == state).Count());
+            this.FilterShowState.Add(state, true);
         }
 
         // filter dups by default
@@ -67,10 +67,10 @@ public sealed partial class ImportDataTableViewModel
     public void OnItemsLoaded()
     {
         this.StateTypeCounts.Clear();
-        foreach (var eType in Enum.GetValues(typeof(DataItemState)))
+        foreach (DataItemState state in Enum.GetValues(typeof(DataItemState)))
         {
-            this.StateTypeCounts.Add((DataItemState) eType,
-                this.CamerasToImport.Where(x => x.Value.State == (DataItemState) eType).Count());
+            this.StateTypeCounts.Add(state,
+                this.CamerasToImport.Where(x => x.Value.State == state).Count());
         }
 
         // Needed because the dictionary was changed in place and its reference never changed.
@@ -103,7 +103,7 @@ public sealed partial class ImportDataTableViewModel
     }
 
     [RelayCommand]
-    private void SetImportActionFor(System.Collections.Generic.IList<object> oItems)
+    private void SetImportActionFor(IList<object> oItems)
     {
         foreach (var item in oItems.Cast<ImportDataTableRowViewModel>())
         {
@@ -114,7 +114,7 @@ public sealed partial class ImportDataTableViewModel
     }
 
     [RelayCommand]
-    private void SetRecorderFor(System.Collections.Generic.IList<object> oItems)
+    private void SetRecorderFor(IList<object> oItems)
     {
         foreach (var item in oItems.Cast<ImportDataTableRowViewModel>())
         {
@@ -134,15 +134,15 @@ public sealed partial class ImportDataTableViewModel
         var entry = row.ImportItem;
 
         // Match Show Only Problems bit: hide Info entries and Duplicates
-        var showProblemsOnly = true;
+        var isShown = true;
         if (this.ShowOnlyProblemItems)
         {
-            showProblemsOnly &= (entry.State != DataItemState.Info && entry.State != DataItemState.Duplicate);
+            isShown &= (entry.State != DataItemState.Info && entry.State != DataItemState.Duplicate);
         }
         // Applies on top of the problems rule, so an entry shows only if its state is still
         // ticked; FilterShowState must hold every DataItemState value or this indexer throws.
-        showProblemsOnly &= this.FilterShowState[entry.State];
-        if (!showProblemsOnly)
+        isShown &= this.FilterShowState[entry.State];
+        if (!isShown)
         {
             return false;
         }
