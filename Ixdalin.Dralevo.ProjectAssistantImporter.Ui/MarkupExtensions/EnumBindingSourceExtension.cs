@@ -16,7 +16,7 @@ namespace Ixdalin.Dralevo.ProjectAssistantImporter.Ui.MarkupExtensions
 
         #endregion
 
-        #region constructors và destructors
+        #region constructors
 
         public EnumBindingSourceExtension(Type value)
         {
@@ -34,7 +34,7 @@ namespace Ixdalin.Dralevo.ProjectAssistantImporter.Ui.MarkupExtensions
 
         #endregion
 
-        #region Các phương thức công khai
+        #region public methods
 
         public override object ProvideValue(IServiceProvider serviceProvider)
         {
